@@ -23,7 +23,7 @@ namespace ObleTix
 		}
 
 		/// <summary>
-		/// Returns false if any schema error was raised while reading. ErrMessage keeps only the
+		/// Returns false if any schema error or warning was raised while reading. ErrMessage keeps only the
 		/// last error message.
 		/// </summary>
 		public bool IsValidate(Stream content)
@@ -35,6 +35,8 @@ namespace ObleTix
 			XmlReaderSettings settings = new XmlReaderSettings();
 			settings.ValidationType = ValidationType.Schema;
 			settings.Schemas = schemas;
+			// An element the schema doesn't know, such as another file's root, is only a warning.
+			settings.ValidationFlags |= XmlSchemaValidationFlags.ReportValidationWarnings;
 			settings.ValidationEventHandler += new ValidationEventHandler(settings_ValidationEventHandler);
 
 			XmlReader vreader = XmlReader.Create(content, settings);

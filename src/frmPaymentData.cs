@@ -1505,7 +1505,7 @@ namespace ObleTix
                     return;
                 }
 
-                workSheet = workbook.Sheets[selectFileName];
+                workSheet = (Excel.Worksheet)workbook.Sheets[selectFileName];
                 DataSet ds = new DataSet();
 
 
@@ -1695,6 +1695,22 @@ namespace ObleTix
             // Whatever path was taken above, the instance ends up visible.
             _Excel.Visible = true;
 
+        }
+
+        /// <summary>
+        /// Init gives these menus an item per account, its Text the account; a click writes the
+        /// account into the current row.
+        /// </summary>
+        private void mnuContactBooks_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            if (gvPaymentData.CurrentRow != null && gvPaymentData.Columns.Contains("InActNo"))
+                gvPaymentData.CurrentRow.Cells["InActNo"].Value = e.ClickedItem.Text;
+        }
+
+        private void mnuOutAcnos_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            if (gvPaymentData.CurrentRow != null && gvPaymentData.Columns.Contains("OutActNo"))
+                gvPaymentData.CurrentRow.Cells["OutActNo"].Value = e.ClickedItem.Text;
         }
 
         private void btnAdd_Click(object sender, EventArgs e)

@@ -1,0 +1,97 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace ObleTix.Tests
+{
+    /// <summary>
+    /// Drives the forms as a user would: reads their controls, and answers the windows that open
+    /// on the way (message boxes, file dialogs, the program's own dialogs) from a timer.
+    /// </summary>
+    static class Ui
+    {
+        /// <summary>A control or other private member of a form, by its name.</summary>
+        public static T Get<T>(object form, string name)
+        {
+            for (Type type = form.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (field != null) return (T)field.GetValue(form);
+            }
+            throw new ArgumentException(name);
+        }
+
+        /// <summary>
+        /// Runs action; each step answers the next modal window that opens, in order. A window
+        /// that opens after the steps are used up is cancelled and fails the call.
+        /// </summary>
+        public static void Answer(Action action, params Action<Form>[] steps)
+        {
+            int next = 0;
+            Form answered = null;
+            string unexpected = null;
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (top == null || top == answered) return;
+                answered = top;
+                if (next < steps.Length)
+                {
+                    steps[next++](top);
+                }
+                else
+                {
+                    unexpected = top.Text + " " + MessageText(top);
+                    top.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            if (unexpected != null) throw new Exception("Unexpected window: " + unexpected);
+            if (next < steps.Length) throw new Exception("Only " + next + " of " + steps.Length + " windows opened.");
+        }
+
+        /// <summary>The text of a message box, "" for other windows.</summary>
+        public static string MessageText(Form form)
+        {
+            FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            return text == null ? "" : (string)text.GetValue(form);
+        }
+
+        /// <summary>Closes a message box with result and hands its text to seen.</summary>
+        public static Action<Form> Message(DialogResult result, Action<string> seen = null)
+        {
+            return form =>
+            {
+                if (seen != null) seen(MessageText(form));
+                form.DialogResult = result;
+            };
+        }
+
+        /// <summary>Types fileName into a file dialog and presses its open or save button; null cancels it.</summary>
+        public static Action<Form> File(string fileName)
+        {
+            return form =>
+            {
+                object dialog = Get<object>(form, "owner");
+                if (fileName == null)
+                {
+                    Get<Button>(dialog, "cancelButton").PerformClick();
+                    return;
+                }
+                Get<ComboBox>(dialog, "fileNameComboBox").Text = fileName;
+                Get<Button>(dialog, "openSaveButton").PerformClick();
+            };
+        }
+    }
+}
