@@ -41,6 +41,30 @@ namespace ObleTix {
                 base.OnDataError(displayErrorDialogIfNoHandler, e);
         }
 
+        /// <summary>
+        /// Mono takes the move onto the new row that follows the list's position, as when a first
+        /// row is added to an empty table, for the user starting a row, and adds an empty one to
+        /// the table; only a row past the end of the list is a row the user starts.
+        /// </summary>
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e) {
+            if (DataSource == null || e.Row.Index >= BindingContext[DataSource, DataMember].Count)
+                base.OnUserAddedRow(e);
+        }
+
+        /// <summary>
+        /// Mono never asks for a row's shortcut menu (RowContextMenuStripNeeded); the grid asks
+        /// when a row is right-clicked, as .NET does, and shows the menu it is given.
+        /// </summary>
+        protected override void OnCellMouseUp(DataGridViewCellMouseEventArgs e) {
+            base.OnCellMouseUp(e);
+            if (e.Button != MouseButtons.Right || e.RowIndex < 0)
+                return;
+            DataGridViewRowContextMenuStripNeededEventArgs args = new DataGridViewRowContextMenuStripNeededEventArgs(e.RowIndex);
+            OnRowContextMenuStripNeeded(args);
+            if (args.ContextMenuStrip != null)
+                args.ContextMenuStrip.Show(this, PointToClient(MousePosition));
+        }
+
         bool IsEmptyCell(int columnIndex, int rowIndex) {
             return columnIndex >= 0 && rowIndex >= 0 && this[columnIndex, rowIndex].Value == null;
         }

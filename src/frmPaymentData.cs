@@ -785,6 +785,7 @@ namespace ObleTix
         private void tsbCut_Click(object sender, EventArgs e)
         {
             _gvHelper.Cut();
+            this.TotalRowCntAndAmt();
         }
 
         private void tsbCopy_Click(object sender, EventArgs e)
@@ -795,6 +796,7 @@ namespace ObleTix
         private void tsbPaste_Click(object sender, EventArgs e)
         {
             _gvHelper.Paste();
+            this.TotalRowCntAndAmt();
         }
 
         private void tspSave_Click(object sender, EventArgs e)
@@ -1847,6 +1849,7 @@ namespace ObleTix
         void toolstrip_Click(object sender, EventArgs e)
         {
             _gvHelper.Del();
+            this.TotalRowCntAndAmt();
         }
 
         private void gvPaymentData_CellClick(object sender, DataGridViewCellEventArgs e)

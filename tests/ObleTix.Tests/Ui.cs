@@ -22,6 +22,14 @@ namespace ObleTix.Tests
             throw new ArgumentException(name);
         }
 
+        /// <summary>Right-clicks a cell of a grid.</summary>
+        public static void RightClick(DataGridView grid, int column, int row)
+        {
+            MouseEventArgs mouse = new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0);
+            typeof(DataGridView).GetMethod("OnCellMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewCellMouseEventArgs(column, row, 5, 5, mouse) });
+        }
+
         /// <summary>
         /// Runs action; each step answers the next modal window that opens, in order. A window
         /// that opens after the steps are used up is cancelled and fails the call.

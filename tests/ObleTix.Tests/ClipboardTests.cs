@@ -1,0 +1,74 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Xunit;
+using static ObleTix.Tests.PaymentEditorTests;
+
+namespace ObleTix.Tests
+{
+    public class ClipboardTests
+    {
+        static frmPaymentData EditorWithTwoRows(out DataGridView grid)
+        {
+            frmPaymentData editor = Open<frmPaymentData>(ShowMain(), "mnuSalaryPayment2");
+            Table(editor).Rows.Add(HomeAccount, "1000", "王小明", "a@b.com", "一月");
+            Table(editor).Rows.Add(HomeAccount2, "2500", "李大同", "", "二月");
+            grid = Ui.Get<DataGridView>(editor, "gvPaymentData");
+            grid.ClearSelection();
+            return editor;
+        }
+
+        [Fact]
+        public void CopiedRowsPasteAsNewRows()
+        {
+            Remote.Run(() =>
+            {
+                DataGridView grid;
+                frmPaymentData editor = EditorWithTwoRows(out grid);
+                grid.Rows[0].Selected = true;
+                grid.Rows[1].Selected = true;
+                Click(editor, "tsbCopy");
+                Assert.Equal(HomeAccount + "\t1000\t王小明\ta@b.com\t一月\r\n" + HomeAccount2 + "\t2500\t李大同\t\t二月\r\n", Clipboard.GetText());
+
+                grid.CurrentCell = grid.Rows[2].Cells[0];
+                Click(editor, "tsbPaste");
+                Assert.Equal(4, Table(editor).Rows.Count);
+                Assert.Equal(HomeAccount2, Table(editor).Rows[3]["InActNo"]);
+                Assert.Equal("二月", Table(editor).Rows[3]["InEmailMemo"]);
+                Assert.Equal("4 筆", Ui.Get<Label>(editor, "lblCnt").Text);
+                Assert.Equal("7,000 元", Ui.Get<Label>(editor, "lblAmt").Text);
+            });
+        }
+
+        [Fact]
+        public void CutEmptiesTheSelectedCell()
+        {
+            Remote.Run(() =>
+            {
+                DataGridView grid;
+                frmPaymentData editor = EditorWithTwoRows(out grid);
+                grid.Rows[0].Cells["TrnAmt"].Selected = true;
+                Click(editor, "tsbCut");
+                Assert.Equal("1000\r\n", Clipboard.GetText());
+                Assert.Equal(DBNull.Value, Table(editor).Rows[0]["TrnAmt"]);
+                Assert.Equal("王小明", Table(editor).Rows[0]["InName"]);
+                Assert.Equal("2,500 元", Ui.Get<Label>(editor, "lblAmt").Text);
+            });
+        }
+
+        [Fact]
+        public void DeleteFromTheRowMenuRemovesThatRow()
+        {
+            Remote.Run(() =>
+            {
+                DataGridView grid;
+                frmPaymentData editor = EditorWithTwoRows(out grid);
+                Ui.RightClick(grid, 1, 0);
+                Ui.Get<ContextMenuStrip>(editor, "contextMenu").Items[0].PerformClick();
+                Assert.Equal(1, Table(editor).Rows.Count);
+                Assert.Equal(HomeAccount2, Table(editor).Rows[0]["InActNo"]);
+                Assert.Equal("1 筆", Ui.Get<Label>(editor, "lblCnt").Text);
+            });
+        }
+    }
+}
