@@ -1,3 +1,6 @@
+using System;
+using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ObleTix {
@@ -6,6 +9,8 @@ namespace ObleTix {
     /// edits its cell, so that a code can be typed as well as picked.
     /// </summary>
     public class DataGridViewEx : DataGridView {
+        DataRow startedRow;
+
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e) {
             base.OnEditingControlShowing(e);
             DataGridViewComboBoxColumnEx column = this.CurrentCell.OwningColumn as DataGridViewComboBoxColumnEx;
@@ -42,13 +47,44 @@ namespace ObleTix {
         }
 
         /// <summary>
-        /// Mono takes the move onto the new row that follows the list's position, as when a first
-        /// row is added to an empty table, for the user starting a row, and adds an empty one to
-        /// the table; only a row past the end of the list is a row the user starts.
+        /// Mono's own new row loses what is typed into it, and Mono takes a move onto it that
+        /// follows the list, as when a first row is added to an empty table, for the user starting
+        /// a row. A row the user starts is added to the table at once, the cell moves into it, and
+        /// it is taken out again if it is left empty, as .NET drops an untouched new row.
         /// </summary>
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e) {
-            if (DataSource == null || e.Row.Index >= BindingContext[DataSource, DataMember].Count)
+            DataTable table = DataSource as DataTable;
+            if (table == null) {
                 base.OnUserAddedRow(e);
+                return;
+            }
+            if (e.Row.Index < table.Rows.Count)
+                return;
+            DataRow row = table.NewRow();
+            table.Rows.Add(row);
+            int column = CurrentCellAddress.X;
+            BeginInvoke((MethodInvoker)delegate {
+                CurrentCell = this[column, table.Rows.IndexOf(row)];
+                startedRow = row;
+            });
+        }
+
+        protected override void OnCurrentCellChanged(EventArgs e) {
+            base.OnCurrentCellChanged(e);
+            if (startedRow != null && (startedRow.RowState == DataRowState.Detached || CurrentCellAddress.Y != startedRow.Table.Rows.IndexOf(startedRow)))
+                DropStartedRowIfEmpty();
+        }
+
+        protected override void OnLeave(EventArgs e) {
+            base.OnLeave(e);
+            DropStartedRowIfEmpty();
+        }
+
+        void DropStartedRowIfEmpty() {
+            DataRow row = startedRow;
+            startedRow = null;
+            if (row != null && row.RowState != DataRowState.Detached && row.ItemArray.All(value => Convert.ToString(value) == ""))
+                BeginInvoke((MethodInvoker)delegate { row.Table.Rows.Remove(row); });
         }
 
         /// <summary>

@@ -64,9 +64,9 @@ namespace ObleTix
             dr1["BankId"] = "";
             dr1["BankName"] = "";
             dtBanks.Rows.Add(dr1);
-            cbBankId.DataSource = dtBanks;
             cbBankId.DisplayMember = "BankName";
             cbBankId.ValueMember = "BankId";
+            cbBankId.DataSource = dtBanks;
             cbBankId.SelectedValue = "";
             cbBankId.TextUpdate += new EventHandler(cbBankId_TextUpdate);
         }
@@ -373,8 +373,8 @@ namespace ObleTix
             dt.Rows.InsertAt(dr1, 0);
             cbBranchId.ValueMember = "BranchId";
             cbBranchId.DisplayMember = "BranchName";
-            cbBranchId.DataSource = dt;
             dtBranchs = dt;
+            cbBranchId.DataSource = dt;
             cbBranchId.SelectedValue = "";
             // This handler is attached again on every bank change.
             cbBranchId.TextUpdate += new EventHandler(cbBranchId_TextUpdate);

@@ -31,7 +31,7 @@ namespace ObleTix
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.tsbDelete = new System.Windows.Forms.ToolStripButton();
             this.tsbSave = new System.Windows.Forms.ToolStripButton();
-            this.gvOutAcnos = new System.Windows.Forms.DataGridView();
+            this.gvOutAcnos = new ObleTix.DataGridViewEx();
             this.toolStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gvOutAcnos)).BeginInit();
             this.SuspendLayout();
@@ -98,6 +98,6 @@ namespace ObleTix
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripButton tsbDelete;
         private System.Windows.Forms.ToolStripButton tsbSave;
-        private System.Windows.Forms.DataGridView gvOutAcnos;
+        private DataGridViewEx gvOutAcnos;
     }
 }

@@ -23,7 +23,7 @@ namespace ObleTix.Tests
         internal static T Open<T>(frmMain main, string menu) where T : Form
         {
             Ui.Get<ToolStripMenuItem>(main, menu).PerformClick();
-            return (T)main.MdiChildren.Last();
+            return (T)main.ActiveMdiChild;
         }
 
         internal static DataTable Table(Form editor)

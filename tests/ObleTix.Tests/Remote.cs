@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -25,17 +26,25 @@ namespace ObleTix.Tests
             _inChild = true;
             int dot = args[0].LastIndexOf('.');
             Type type = typeof(Remote).Assembly.GetType(args[0].Substring(0, dot));
+            int result = 0;
             try
             {
                 type.GetMethod(args[0].Substring(dot + 1)).Invoke(Activator.CreateInstance(type), null);
-                return 0;
             }
             catch (TargetInvocationException e)
             {
                 Console.Error.WriteLine(e.InnerException);
-                return 1;
+                result = 1;
             }
+            // Mono's finalizer of a closed dialog lays out its owner again, which fails once the
+            // process is shutting down; the process ends here without running finalizers.
+            Console.Error.Flush();
+            _exit(result);
+            return result;
         }
+
+        [DllImport("libc")]
+        static extern void _exit(int status);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Run(Action body)

@@ -22,6 +22,16 @@ namespace ObleTix.Tests
             throw new ArgumentException(name);
         }
 
+        /// <summary>Types text into a cell of a grid, as into the new row, and leaves the cell.</summary>
+        public static void Type(DataGridView grid, int row, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            Application.DoEvents();
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
         /// <summary>Right-clicks a cell of a grid.</summary>
         public static void RightClick(DataGridView grid, int column, int row)
         {
@@ -48,7 +58,9 @@ namespace ObleTix.Tests
                 answered = top;
                 if (next < steps.Length)
                 {
-                    steps[next++](top);
+                    // Run outside the tick, so that the timer answers the windows the step opens.
+                    Action<Form> step = steps[next++];
+                    top.BeginInvoke((MethodInvoker)delegate { step(top); });
                 }
                 else
                 {
