@@ -10,6 +10,8 @@ namespace ObleTix {
     /// </summary>
     public class DataGridViewEx : DataGridView {
         DataRow startedRow;
+        object editStartValue;
+        bool restoringValue;
 
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e) {
             base.OnEditingControlShowing(e);
@@ -36,9 +38,29 @@ namespace ObleTix {
         /// value, and reports it as a data error when the cell is left empty, where .NET reports
         /// neither; the handlers of this grid have no value to read then.
         /// </summary>
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e) {
+            base.OnCellBeginEdit(e);
+            editStartValue = this[e.ColumnIndex, e.RowIndex].Value;
+        }
+
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e) {
-            if (!IsEmptyCell(e.ColumnIndex, e.RowIndex))
-                base.OnCellValueChanged(e);
+            if (restoringValue || IsEmptyCell(e.ColumnIndex, e.RowIndex))
+                return;
+            // Mono keeps the text of the item picked in a combo box cell instead of its value;
+            // the value is put in its place, which reports the change again unless the value is
+            // the one the edit began with.
+            DataGridViewComboBoxCell cell = this[e.ColumnIndex, e.RowIndex] as DataGridViewComboBoxCell;
+            DataTable items = (cell == null ? null : cell.DataSource as DataTable);
+            if (items != null && cell.DisplayMember != "" && cell.DisplayMember != cell.ValueMember) {
+                DataRow item = items.Rows.Cast<DataRow>().FirstOrDefault(row => row[cell.DisplayMember].Equals(cell.Value));
+                if (item != null) {
+                    restoringValue = item[cell.ValueMember].Equals(editStartValue);
+                    cell.Value = item[cell.ValueMember];
+                    restoringValue = false;
+                    return;
+                }
+            }
+            base.OnCellValueChanged(e);
         }
 
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) {
