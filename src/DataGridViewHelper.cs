@@ -89,13 +89,18 @@ namespace ObleTix
         }
 
         /// <summary>
-        /// MyAccount writes the table as DataSet XML with its schema, so that columns left empty
-        /// in every row come back; the payment types write the upload file.
+        /// MyAccount ends the edit in progress and writes the table as DataSet XML with its schema,
+        /// so that columns left empty in every row come back; the payment types write the upload
+        /// file.
         /// </summary>
         public void Save(string fileName, OutputType type, string api)
         {
             if (type == OutputType.MyAccount)
+            {
+                _gv.EndEdit();
+                _gv.BindingContext[_table].EndCurrentEdit();
                 _table.WriteXml(fileName, XmlWriteMode.WriteSchema);
+            }
             else
                 WriteUpload(fileName, _table, type, api);
         }

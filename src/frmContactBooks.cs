@@ -33,8 +33,6 @@ namespace ObleTix
 
         private void tsbSave_Click(object sender, EventArgs e)
         {
-            gvOutAcnos.EndEdit();
-            this.BindingContext[gvOutAcnos.DataSource].EndCurrentEdit();
             _gvHelper.Save(_fileName, OutputType.MyAccount, "");
             MessageBox.Show("資料儲存成功 !!");
         }

@@ -53,8 +53,6 @@ namespace ObleTix
 
         private void tsbSave_Click(object sender, EventArgs e)
         {
-            gvContactBooks.EndEdit();
-            this.BindingContext[gvContactBooks.DataSource].EndCurrentEdit();
             _gvHelper.Save(_fileName, OutputType.MyAccount, "");
             MessageBox.Show("資料儲存成功 !!");
         }

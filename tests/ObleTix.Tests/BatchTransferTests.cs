@@ -50,13 +50,20 @@ namespace ObleTix.Tests
                 Assert.Equal("2,000", row["TrnAmt"].InnerText);
                 Assert.Equal("付方", row["FeeTypeName"].InnerText);
 
-                // A cancelled save dialog leaves its file out.
+                // Payment without a code is refused; a cancelled save dialog leaves its file out.
                 string other2 = Path.GetFullPath("other2.xml");
+                string refusal = null;
                 File.Delete(own);
+                Action<Form> paymentWithoutCode = form =>
+                {
+                    Ui.Get<RadioButton>(form, "rbtnPayment").Checked = true;
+                    Ui.Get<Button>(form, "btnOK").PerformClick();
+                };
                 Ui.Answer(() => Click(editor, "tsbOutport"),
-                    Ui.Message(DialogResult.Yes), PaymentWithCode201, Ui.File(null),
+                    Ui.Message(DialogResult.Yes), paymentWithoutCode, Ui.Message(DialogResult.OK, m => refusal = m), PaymentWithCode201, Ui.File(null),
                     Ui.Message(DialogResult.Yes), Ui.File(other2),
                     Ui.Message(DialogResult.OK));
+                Assert.Equal("請選擇交易代碼!!", refusal);
                 Assert.False(File.Exists(own));
                 Assert.True(File.Exists(other2));
             });

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,6 +14,32 @@ namespace ObleTix.Tests
                 frmMain main = new frmMain();
                 main.Show();
                 Assert.Equal("板信商銀企業付款編輯工具(1.0)", main.Text);
+            });
+        }
+
+        [Fact]
+        public void WindowMenuArrangesTheEditorsAndExitClosesTheProgram()
+        {
+            Remote.Run(() =>
+            {
+                frmMain main = PaymentEditorTests.ShowMain();
+                Form first = PaymentEditorTests.Open<Form>(main, "mnuMultiPayment");
+                Form second = PaymentEditorTests.Open<Form>(main, "mnuBatchTransfer2");
+
+                Ui.Get<ToolStripMenuItem>(main, "mnuHorontal").PerformClick();
+                Assert.Equal(first.Left, second.Left);
+                Assert.NotEqual(first.Top, second.Top);
+
+                Ui.Get<ToolStripMenuItem>(main, "mnuVertical").PerformClick();
+                Assert.Equal(first.Top, second.Top);
+                Assert.NotEqual(first.Left, second.Left);
+
+                Ui.Get<ToolStripMenuItem>(main, "mnuCascading").PerformClick();
+                Assert.NotEqual(first.Top, second.Top);
+                Assert.NotEqual(first.Left, second.Left);
+
+                Ui.Get<ToolStripMenuItem>(main, "mnuExit").PerformClick();
+                Assert.True(main.IsDisposed);
             });
         }
 
