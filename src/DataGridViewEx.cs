@@ -33,22 +33,20 @@ namespace ObleTix {
             base.OnColumnAdded(e);
         }
 
-        /// <summary>
-        /// Mono begins the edit of a combo box cell of the new row by reporting a change to no
-        /// value, and reports it as a data error when the cell is left empty, where .NET reports
-        /// neither; the handlers of this grid have no value to read then.
-        /// </summary>
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e) {
             base.OnCellBeginEdit(e);
             editStartValue = this[e.ColumnIndex, e.RowIndex].Value;
         }
 
+        /// <summary>
+        /// Mono begins the edit of a combo box cell of the new row by reporting a change to no
+        /// value, which is not passed on: the handlers have no value to read. And Mono keeps the
+        /// text of the item picked in a combo box cell instead of its value: the value is put in
+        /// its place, which reports the change again unless it is the value the edit began with.
+        /// </summary>
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e) {
             if (restoringValue || IsEmptyCell(e.ColumnIndex, e.RowIndex))
                 return;
-            // Mono keeps the text of the item picked in a combo box cell instead of its value;
-            // the value is put in its place, which reports the change again unless the value is
-            // the one the edit began with.
             DataGridViewComboBoxCell cell = this[e.ColumnIndex, e.RowIndex] as DataGridViewComboBoxCell;
             DataTable items = (cell == null ? null : cell.DataSource as DataTable);
             if (items != null && cell.DisplayMember != "" && cell.DisplayMember != cell.ValueMember) {
@@ -63,6 +61,10 @@ namespace ObleTix {
             base.OnCellValueChanged(e);
         }
 
+        /// <summary>
+        /// Mono reports a combo box cell of the new row left empty as a data error, where .NET
+        /// keeps it empty; the DataError handlers have no value to read then.
+        /// </summary>
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) {
             if (!IsEmptyCell(e.ColumnIndex, e.RowIndex))
                 base.OnDataError(displayErrorDialogIfNoHandler, e);

@@ -23,8 +23,8 @@ namespace ObleTix
 		}
 
 		/// <summary>
-		/// Returns false if any schema error or warning was raised while reading. ErrMessage keeps only the
-		/// last error message.
+		/// Returns false if any schema error or warning was raised while reading. ErrMessage keeps
+		/// only the last error message.
 		/// </summary>
 		public bool IsValidate(Stream content)
 		{
