@@ -19,6 +19,10 @@ namespace ObleTix {
             ComboBox comboBox = e.Control as ComboBox;
             if (column != null && comboBox != null)
                 comboBox.DropDownStyle = column.DropDownStyle;
+            // Mono's combo box shows the first item of its list for an empty cell, which the edit
+            // then keeps; the cell stays empty until the user picks an item.
+            if (comboBox != null && Convert.ToString(CurrentCell.Value) == "")
+                comboBox.SelectedIndex = -1;
         }
 
         /// <summary>
@@ -33,7 +37,22 @@ namespace ObleTix {
             base.OnColumnAdded(e);
         }
 
+        /// <summary>
+        /// Mono's own new row loses what is typed into it: when the user starts typing or picking
+        /// in it, a row is added to the table and the edit moves into that row. It is taken out
+        /// again if it is left empty, as .NET drops an untouched new row.
+        /// </summary>
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e) {
+            DataTable table = DataSource as DataTable;
+            if (table != null && e.RowIndex == NewRowIndex) {
+                e.Cancel = true;
+                DataRow row = table.NewRow();
+                table.Rows.Add(row);
+                CurrentCell = this[e.ColumnIndex, table.Rows.IndexOf(row)];
+                BeginEdit(true);
+                startedRow = row;
+                return;
+            }
             base.OnCellBeginEdit(e);
             editStartValue = this[e.ColumnIndex, e.RowIndex].Value;
         }
@@ -71,26 +90,24 @@ namespace ObleTix {
         }
 
         /// <summary>
-        /// Mono's own new row loses what is typed into it, and Mono takes a move onto it that
-        /// follows the list, as when a first row is added to an empty table, for the user starting
-        /// a row. A row the user starts is added to the table at once, the cell moves into it, and
-        /// it is taken out again if it is left empty, as .NET drops an untouched new row.
+        /// Mono takes every move onto its new row, by the user or by the list, for the user starting
+        /// a row and would add one to the table at once; the row is added only when something is
+        /// typed or picked in it (OnCellBeginEdit).
         /// </summary>
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e) {
-            DataTable table = DataSource as DataTable;
-            if (table == null) {
+            if (!(DataSource is DataTable))
                 base.OnUserAddedRow(e);
-                return;
-            }
-            if (e.Row.Index < table.Rows.Count)
-                return;
-            DataRow row = table.NewRow();
-            table.Rows.Add(row);
-            int column = CurrentCellAddress.X;
-            BeginInvoke((MethodInvoker)delegate {
-                CurrentCell = this[column, table.Rows.IndexOf(row)];
-                startedRow = row;
-            });
+        }
+
+        /// <summary>
+        /// Mono keeps the cell being edited when the rows of the table are cleared, and then
+        /// leaves out the first row added after; the edit ends before the table is cleared.
+        /// </summary>
+        protected override void OnDataSourceChanged(EventArgs e) {
+            base.OnDataSourceChanged(e);
+            DataTable table = DataSource as DataTable;
+            if (table != null)
+                table.TableClearing += delegate { CancelEdit(); };
         }
 
         protected override void OnCurrentCellChanged(EventArgs e) {

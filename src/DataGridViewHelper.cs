@@ -158,6 +158,7 @@ namespace ObleTix
 
         public void Cut()
         {
+            _gv.EndEdit();
             Copy();
             foreach (DataGridViewCell cell in _gv.SelectedCells)
             {

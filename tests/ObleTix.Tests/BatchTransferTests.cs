@@ -68,5 +68,32 @@ namespace ObleTix.Tests
                 Assert.True(File.Exists(other2));
             });
         }
+
+        [Fact]
+        public void TabFromTheLastCellOntoTheNewRowAddsNoRow()
+        {
+            Remote.Run(() =>
+            {
+                string other = Path.GetFullPath("other.xml");
+                frmPaymentData editor = Open<frmPaymentData>(ShowMain(), "mnuBatchTransfer2");
+                DataGridView grid = Ui.Get<DataGridView>(editor, "gvPaymentData");
+                grid.CurrentCell = grid.Rows[0].Cells[0];
+                grid.BeginEdit(true);
+                foreach (string text in new[] { "004", "0017", "", "李大同", "12345678", "2000", "", "" })
+                {
+                    grid.EditingControl.Text = text;
+                    Ui.Press(grid, Keys.Tab);
+                }
+                Assert.Equal(1, grid.CurrentCellAddress.Y);
+                Assert.Equal(1, Table(editor).Rows.Count);
+                Assert.Equal("李大同", Table(editor).Rows[0]["InName"]);
+
+                Ui.Answer(() => Click(editor, "tsbOutport"), Ui.Message(DialogResult.Yes), Ui.File(other), Ui.Message(DialogResult.OK));
+                XmlDocument doc = new XmlDocument();
+                doc.Load(other);
+                Assert.Equal(1, doc.DocumentElement.ChildNodes.Count);
+                Assert.Equal("0017", ((XmlElement)doc.DocumentElement.FirstChild)["InBhId"].InnerText);
+            });
+        }
     }
 }

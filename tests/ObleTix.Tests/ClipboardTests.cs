@@ -41,14 +41,16 @@ namespace ObleTix.Tests
         }
 
         [Fact]
-        public void CutEmptiesTheSelectedCell()
+        public void CutEmptiesTheClickedCellThatIsBeingEdited()
         {
             Remote.Run(() =>
             {
                 DataGridView grid;
                 frmPaymentData editor = EditorWithTwoRows(out grid);
-                grid.Rows[0].Cells["TrnAmt"].Selected = true;
+                grid.CurrentCell = grid.Rows[0].Cells["TrnAmt"];
+                Assert.True(grid.IsCurrentCellInEditMode);
                 Click(editor, "tsbCut");
+                grid.CurrentCell = grid.Rows[1].Cells["InName"];
                 Assert.Equal("1000\r\n", Clipboard.GetText());
                 Assert.Equal(DBNull.Value, Table(editor).Rows[0]["TrnAmt"]);
                 Assert.Equal("王小明", Table(editor).Rows[0]["InName"]);

@@ -92,6 +92,8 @@ namespace ObleTix.Tests
                 Ui.Type(grid, 0, "OutActNo", "22225222222221");
                 Ui.Type(grid, 0, "OutName", "公司");
                 Ui.Type(grid, 0, "OutMemo", "薪資戶");
+                // Enter moves onto the new row, which is not saved.
+                Ui.Press(grid, Keys.Enter);
                 Ui.Answer(() => Click(book, "tsbSave"), Ui.Message(DialogResult.OK));
                 book.Close();
 

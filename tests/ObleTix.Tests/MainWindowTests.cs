@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -44,19 +45,22 @@ namespace ObleTix.Tests
         }
 
         [Fact]
-        public void AboutShowsTheTitleAndOkClosesIt()
+        public void AboutShowsTheTitleAndVersionAndOkClosesIt()
         {
             Remote.Run(() =>
             {
                 frmMain main = new frmMain();
                 main.Show();
-                string title = null;
+                string title = null, version = null;
                 Ui.Answer(() => Ui.Get<ToolStripMenuItem>(main, "mnuAbout").PerformClick(), about =>
                 {
                     title = Ui.Get<Label>(about, "lblTitle").Text;
+                    version = Ui.Get<Label>(about, "lblVersion").Text;
                     Ui.Get<Button>(about, "btnOK").PerformClick();
                 });
                 Assert.Equal(main.Text, title);
+                Assert.Equal("版本 1.0.0", version);
+                Assert.Equal("1.0.0", typeof(frmAbout).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion);
             });
         }
     }

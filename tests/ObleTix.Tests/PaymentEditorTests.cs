@@ -85,8 +85,13 @@ namespace ObleTix.Tests
                 Ui.Get<ComboBox>(editor, "cbxAPI").SelectedIndex = 1;
                 Ui.Answer(() => Click(editor, "tspSave"), Ui.File(file), Ui.Message(DialogResult.OK));
 
+                // A cell of a row is being edited when the file is loaded.
                 frmPaymentData loaded = Open<frmPaymentData>(main, "mnuSalaryPayment2");
+                Table(loaded).Rows.Add(HomeAccount, "1", "", "", "");
+                DataGridView grid = Ui.Get<DataGridView>(loaded, "gvPaymentData");
+                grid.CurrentCell = grid.Rows[0].Cells["TrnAmt"];
                 Ui.Answer(() => Click(loaded, "tspLoad"), Ui.File(file));
+                Assert.Equal(3, grid.Rows.Count);
                 Assert.Equal(new[] { HomeAccount, HomeAccount2 }, Table(loaded).Rows.Cast<DataRow>().Select(r => (string)r["InActNo"]));
                 Assert.Equal("一月", Table(loaded).Rows[0]["InEmailMemo"]);
                 Assert.True(Ui.Get<RadioButton>(loaded, "rbtnPayment").Checked);

@@ -32,6 +32,14 @@ namespace ObleTix.Tests
             grid.EndEdit();
         }
 
+        /// <summary>Presses a key in a grid, in the cell being edited when there is one.</summary>
+        public static void Press(DataGridView grid, Keys key)
+        {
+            typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid.EditingControl ?? grid, new object[] { key });
+            Application.DoEvents();
+        }
+
         /// <summary>Right-clicks a cell of a grid.</summary>
         public static void RightClick(DataGridView grid, int column, int row)
         {
