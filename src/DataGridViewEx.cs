@@ -101,7 +101,7 @@ namespace ObleTix {
 
         /// <summary>
         /// Mono keeps the cell being edited when the rows of the table are cleared, and then
-        /// leaves out the first row added after; the edit ends before the table is cleared.
+        /// leaves out the first row added after; the edit is cancelled before the table is cleared.
         /// </summary>
         protected override void OnDataSourceChanged(EventArgs e) {
             base.OnDataSourceChanged(e);
