@@ -12,6 +12,7 @@ namespace ObleTix {
         DataRow startedRow;
         object editStartValue;
         bool restoringValue;
+        bool enteringNewRow;
 
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e) {
             base.OnEditingControlShowing(e);
@@ -108,6 +109,22 @@ namespace ObleTix {
             DataTable table = DataSource as DataTable;
             if (table != null)
                 table.TableClearing += delegate { CancelEdit(); };
+        }
+
+        /// <summary>
+        /// Mono sets the list's position to the new row that the current cell enters; the table
+        /// has no row there, so the list goes to its last row, and the grid would follow it there
+        /// while a click or a paste meant the new row. The current cell stays on the new row.
+        /// </summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick) {
+            if (enteringNewRow)
+                return false;
+            enteringNewRow = DataSource is DataTable && rowIndex == NewRowIndex && rowIndex != CurrentCellAddress.Y;
+            try {
+                return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            } finally {
+                enteringNewRow = false;
+            }
         }
 
         protected override void OnCurrentCellChanged(EventArgs e) {

@@ -179,6 +179,8 @@ namespace ObleTix
                 {
                     mnuContactBooks.Visible = true;
                     mnuContactBooks.TopLevel = false;
+                    // In .NET a drop-down that is no longer top-level is off the screen; Mono keeps it shown.
+                    mnuContactBooks.Hide();
                 }
                 else
                     mnuContactBooks.Visible = false;
@@ -244,6 +246,8 @@ namespace ObleTix
                 {
                     mnuOutAcnos.Visible = true;
                     mnuOutAcnos.TopLevel = false;
+                    // In .NET a drop-down that is no longer top-level is off the screen; Mono keeps it shown.
+                    mnuOutAcnos.Hide();
                 }
                 else
                     mnuOutAcnos.Visible = false;

@@ -41,6 +41,34 @@ namespace ObleTix.Tests
         }
 
         [Fact]
+        public void AClickOnTheNewRowWhileACellIsEditedTypesAndPastesIntoNewRows()
+        {
+            Remote.Run(() =>
+            {
+                DataGridView grid;
+                frmPaymentData editor = EditorWithTwoRows(out grid);
+                Ui.Click(grid, "InName", 0);
+                Assert.True(grid.IsCurrentCellInEditMode);
+                Ui.Click(grid, "InName", 2);
+                // A key typed begins the edit.
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "NewGuy";
+                Ui.Press(grid, Keys.Tab);
+                Assert.Equal(3, Table(editor).Rows.Count);
+                Assert.Equal("李大同", Table(editor).Rows[1]["InName"]);
+                Assert.Equal("NewGuy", Table(editor).Rows[2]["InName"]);
+
+                Clipboard.SetText(HomeAccount + "\t1000\r\n" + HomeAccount2 + "\t2500\r\n");
+                Ui.Click(grid, "InName", 0);
+                Ui.Click(grid, "InActNo", 3);
+                Click(editor, "tsbPaste");
+                Assert.Equal(5, Table(editor).Rows.Count);
+                Assert.Equal("NewGuy", Table(editor).Rows[2]["InName"]);
+                Assert.Equal(HomeAccount2, Table(editor).Rows[4]["InActNo"]);
+            });
+        }
+
+        [Fact]
         public void CutEmptiesTheClickedCellThatIsBeingEdited()
         {
             Remote.Run(() =>

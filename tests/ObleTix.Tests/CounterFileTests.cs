@@ -12,7 +12,7 @@ namespace ObleTix.Tests
     public class CounterFileTests
     {
         /// <summary>Payees in the book beside the program, as 轉入帳號管理 keeps them.</summary>
-        static void WritePayees()
+        internal static void WritePayees()
         {
             DataTable book = new DataTable("MyInAccounts");
             foreach (string column in new[] { "InBankId", "InBhId", "InActNo", "InIdNo", "InName", "InEmail", "InMemo" })

@@ -72,6 +72,27 @@ namespace ObleTix.Tests
         }
 
         [Fact]
+        public void AccountMenusStayOffTheScreen()
+        {
+            Remote.Run(() =>
+            {
+                DataTable payers = new DataTable("MyOutAccounts");
+                payers.Columns.Add("OutActNo");
+                payers.Columns.Add("OutName");
+                payers.Columns.Add("OutMemo");
+                payers.Rows.Add("22225222222221", "公司", "");
+                payers.WriteXml("OutAcnos.xml", XmlWriteMode.WriteSchema);
+                CounterFileTests.WritePayees();
+
+                frmPaymentData editor = Open<frmPaymentData>(ShowMain(), "mnuMultiPayment");
+                Assert.Single(Ui.Get<ContextMenuStrip>(editor, "mnuOutAcnos").Items);
+                Assert.Equal(3, Ui.Get<ContextMenuStrip>(editor, "mnuContactBooks").Items.Count);
+                Assert.False(Ui.Get<ContextMenuStrip>(editor, "mnuOutAcnos").Visible);
+                Assert.False(Ui.Get<ContextMenuStrip>(editor, "mnuContactBooks").Visible);
+            });
+        }
+
+        [Fact]
         public void SavedFileLoadsBackWithPaymentModeAndCode()
         {
             Remote.Run(() =>
