@@ -7,7 +7,7 @@ namespace ObleTix {
     /// DropDown, so typed text is allowed by default.
     /// </summary>
     public class DataGridViewComboBoxColumnEx : DataGridViewComboBoxColumn {
-        [DefaultValue(ComboBoxStyle.DropDownList)]
+        [DefaultValue(ComboBoxStyle.DropDown)]
         [Description( "控制組合框的外觀和功能")]
         public ComboBoxStyle DropDownStyle {
             get { return this.dropDownStyle; }

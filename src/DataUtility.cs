@@ -32,7 +32,7 @@ namespace ObleTix
                 if (q == 32 || (a != '?' && by == "?"))
                     ReturnValue.Append(Convert.ToChar(12288));
                 else if (q < 65248) //未超出全型範圍  
-                    ReturnValue.Append(Convert.ToChar(q + (q < 127 ? 65248 : 0)));
+                    ReturnValue.Append(Convert.ToChar(q + (q > 32 && q < 127 ? 65248 : 0)));
                 else
                     ReturnValue.Append(Convert.ToChar(q));
             }
@@ -492,7 +492,7 @@ namespace ObleTix
                         {
                             if (DataUtility.IsHypothesized(acno))
                             {
-                                return true;
+                                return checkHypothesized != "1";
                             }
                             // For payments other than batch, a leading 6 is accepted at once
                             // instead of refused.

@@ -28,6 +28,7 @@ namespace ObleTix
 		/// </summary>
 		public bool IsValidate(Stream content)
 		{
+			this._isValid = true;
 			XmlSchemaSet schemas = new XmlSchemaSet();
 			// The schema path is relative, so it resolves against the process working directory.
 			schemas.Add("urn:meltazo-schema", @"Schema\MeltazoCorpPayment.xsd");

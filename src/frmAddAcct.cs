@@ -110,7 +110,12 @@ namespace ObleTix
                  string txt = cbBankId.Text.Trim();
                  string filter = EscapeLikeValue(txt);
                  if (dtBanks.Select("BankName like '" + filter + "%'").Length == 0 && dtBanks.Select("BankName like '%" + filter + "%'").Length > 0)
+                 {
+                     // Binding raises SelectedIndexChanged, whose handler would bind the full list again.
+                     cbBankId.SelectedIndexChanged -= new EventHandler(cbBankId_SelectedIndexChanged);
                      cbBankId.DataSource = dtBanks.Select("BankName like '%" + filter + "%'").CopyToDataTable();
+                     cbBankId.SelectedIndexChanged += new EventHandler(cbBankId_SelectedIndexChanged);
+                 }
                  else
                  {
                      if (cbBankId.DataSource != dtBanks)
@@ -376,7 +381,8 @@ namespace ObleTix
             dtBranchs = dt;
             cbBranchId.DataSource = dt;
             cbBranchId.SelectedValue = "";
-            // This handler is attached again on every bank change.
+            // Detached first, so the handler stays attached once however often the bank changes.
+            cbBranchId.TextUpdate -= new EventHandler(cbBranchId_TextUpdate);
             cbBranchId.TextUpdate += new EventHandler(cbBranchId_TextUpdate);
         }
 
@@ -387,7 +393,11 @@ namespace ObleTix
                 string txt = cbBranchId.Text.Trim();
                 string filter = EscapeLikeValue(txt);
                 if (dtBranchs.Select("BranchName like '" + filter + "%'").Length == 0 && dtBranchs.Select("BranchName like '%" + filter + "%'").Length > 0)
+                {
+                    cbBranchId.SelectedIndexChanged -= new EventHandler(cbBranchId_SelectedIndexChanged);
                     cbBranchId.DataSource = dtBranchs.Select("BranchName like '%" + filter + "%'").CopyToDataTable();
+                    cbBranchId.SelectedIndexChanged += new EventHandler(cbBranchId_SelectedIndexChanged);
+                }
                 else
                 {
                     if (cbBranchId.DataSource != dtBranchs)

@@ -320,8 +320,8 @@ namespace ObleTix
             //InFee 匯款手續費
             if (_Data.Columns.Contains("InFee"))
             {
-                // Taken from the label as shown, so it reflects the last amount that parsed as int
-                // in txtAmt_TextChanged.
+                // Taken from the label as shown, so it reflects the amount that txtAmt_TextChanged
+                // last parsed.
                 drOut["InFee"] = lblFee.Text.Trim();
             }
             //InType 匯款種類
@@ -389,10 +389,10 @@ namespace ObleTix
 
         private void txtAmt_TextChanged(object sender, EventArgs e)
         {
-            int amt = 0;
-            // Fee is recomputed only while the text parses as int; otherwise the previous fee
-            // stays on screen.
-            if (int.TryParse(txtAmt.Text, out amt))
+            long amt = 0;
+            // Fee is recomputed only while the text parses as long, as btnAdd_Click reads it;
+            // otherwise the previous fee stays on screen.
+            if (long.TryParse(txtAmt.Text, out amt))
             {
                 lblFee.Text = DataUtility.TotalFee(amt).ToString();
             }

@@ -173,6 +173,7 @@ namespace ObleTix
             
             frmAbout fa=new frmAbout();
             fa.ShowDialog();
+            fa.Dispose();
         }
 
         private void mnuVertical_Click(object sender, EventArgs e)

@@ -31,6 +31,8 @@ namespace ObleTix
         DataTable _tbOutacnos;
 
         Excel.Application _Excel = null;
+        // True when initailExcel attached to the user's running Excel, which the import leaves open.
+        bool _ExcelAttached = false;
 
         DataTable gvPaymentDataTBL;
 
@@ -612,9 +614,10 @@ namespace ObleTix
             // as Big5.
             if (_inputFile != "")
             {
+                StreamReader srDataFile = null;
                 try
                 {
-                    StreamReader srDataFile = new StreamReader(_inputFile, Encoding.GetEncoding("big5"));
+                    srDataFile = new StreamReader(_inputFile, Encoding.GetEncoding("big5"));
                     string strErrMsg = "";
 
                     switch (_pType)
@@ -669,7 +672,7 @@ namespace ObleTix
 
                                         if (drs.Length > 0)
                                         {
-                                            email = (string)drs[0]["InEmail"];
+                                            email = (drs[0].IsNull("InEmail") ? "" : (string)drs[0]["InEmail"]);
                                         }
                                     }
 
@@ -745,8 +748,8 @@ namespace ObleTix
 
                                     if (drs.Length > 0)
                                     {
-                                        email = (string)drs[0]["InEmail"];
-                                        idno = (string)drs[0]["InIdNo"];
+                                        email = (drs[0].IsNull("InEmail") ? "" : (string)drs[0]["InEmail"]);
+                                        idno = (drs[0].IsNull("InIdNo") ? "" : (string)drs[0]["InIdNo"]);
                                     }
                                 }
 
@@ -755,6 +758,7 @@ namespace ObleTix
                                 dr["InActNo"] = actno;
                                 dr["InAmt"] = amt.ToString("0");
                                 dr["InEmail"] = email;
+                                dr["InIdNo"] = idno;
                                 dr["InBankId"] = bankid;
                                 dr["InBhId"] = branchid;
                                 dr["InName"] = inName;
@@ -776,6 +780,10 @@ namespace ObleTix
                 catch (Exception ex)
                 {
                     System.Windows.Forms.MessageBox.Show("匯入資料發生錯誤!!(請檢查您選擇匯入的檔案內容)\n" + ex.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    if (srDataFile != null) srDataFile.Dispose();
                 }
             }
 
@@ -1117,6 +1125,7 @@ namespace ObleTix
                         errHint += "第" + f.ToString() + "筆資料[" + ColName + "]匯入發生錯誤：" + ex.Message + "\n";
                     }
                 }
+                srDataFile.Close();
                 if (errHint != "")
                     System.Windows.Forms.MessageBox.Show("匯入資料發生錯誤!!(請檢查您選擇匯入的檔案內容)\n" + errHint + "錯誤資料將於此批檔案中剔除。", "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             }
@@ -1495,6 +1504,8 @@ namespace ObleTix
                 if (sheetName == null || sheetName.Length == 0)
                 {
                     System.Windows.Forms.MessageBox.Show("Execl中未有工作表");
+                    ((Excel._Workbook)workbook).Close();
+                    if (!_ExcelAttached) _Excel.Quit();
                     return;
                 }
 
@@ -1508,6 +1519,8 @@ namespace ObleTix
                 }
                 else
                 {
+                    ((Excel._Workbook)workbook).Close();
+                    if (!_ExcelAttached) _Excel.Quit();
                     return;
                 }
 
@@ -1558,7 +1571,7 @@ namespace ObleTix
                     ((Excel._Workbook)workbook).Close();
                     workbook = null;
 
-                    _Excel.Quit();
+                    if (!_ExcelAttached) _Excel.Quit();
                    _Excel = null;
                 }
 
@@ -1666,6 +1679,7 @@ namespace ObleTix
         private void initailExcel()
         {
             bool isProcessFound = false; //又沒找到 Excel程序
+            _ExcelAttached = false;
 
             Process[] XCEL = Process.GetProcesses();
             for (int i = 0; i < XCEL.Length; i++) //依次序尋遍程序
@@ -1690,6 +1704,7 @@ namespace ObleTix
                     Object obj = System.Runtime.InteropServices.Marshal.GetActiveObject("Excel.Application");
                     _Excel = obj as Excel.Application;
                     _Excel.Visible = false;
+                    _ExcelAttached = true;
                 }
                 catch (Exception)
                 {

@@ -17,9 +17,10 @@ namespace ObleTix.Tests
             DataTable book = new DataTable("MyInAccounts");
             foreach (string column in new[] { "InBankId", "InBhId", "InActNo", "InIdNo", "InName", "InEmail", "InMemo" })
                 book.Columns.Add(column);
-            book.Rows.Add("118", "0017", HomeAccount, "", "王小明", "a@b.com", "");
-            book.Rows.Add("118", "0028", HomeAccount2, "", "李大同", "", "");
-            book.Rows.Add("004", "0017", "12345678", "", "張三", "", "");
+            // Cells left empty in the book's grid are saved as no value at all.
+            book.Rows.Add("118", "0017", HomeAccount, "A123456789", "王小明", "a@b.com", "");
+            book.Rows.Add("118", "0028", HomeAccount2, "", "李大同", null, "");
+            book.Rows.Add("004", "0017", "12345678", null, "張三", null, "");
             book.WriteXml("ContactBooks.xml", XmlWriteMode.WriteSchema);
         }
 
@@ -96,8 +97,8 @@ namespace ObleTix.Tests
                 Assert.Equal(new[] { "1", "0040017", "12345678", "張三", "2000000", "30" }, new[] { fields[0], fields[2], fields[3], fields[4], fields[5], fields[6] });
 
                 frmPaymentData imported = Import(main, "整批匯款batretxtToolStripMenuItem", file);
-                Assert.Equal(new[] { "004/0017/12345678/張三/2000000/貨款", "118/0017/" + HomeAccount + "/王小明/2000001/" },
-                    Table(imported).Rows.Cast<DataRow>().Select(r => r["InBankId"] + "/" + r["InBhId"] + "/" + r["InActNo"] + "/" + r["InName"] + "/" + r["InAmt"] + "/" + r["InMemo"]));
+                Assert.Equal(new[] { "004/0017/12345678/張三/2000000/貨款/", "118/0017/" + HomeAccount + "/王小明/2000001//A123456789" },
+                    Table(imported).Rows.Cast<DataRow>().Select(r => r["InBankId"] + "/" + r["InBhId"] + "/" + r["InActNo"] + "/" + r["InName"] + "/" + r["InAmt"] + "/" + r["InMemo"] + "/" + r["InIdNo"]));
             });
         }
 

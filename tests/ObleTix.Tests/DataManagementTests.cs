@@ -57,6 +57,8 @@ namespace ObleTix.Tests
                 Assert.Equal("2,500", Table(editor).Rows[2]["TrnAmt"]);
                 Assert.Contains("第3筆資料", message);
                 Assert.DoesNotContain("第2筆資料", message);
+                // The file is closed after the import.
+                File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
             });
         }
     }

@@ -74,6 +74,9 @@ namespace ObleTix.Tests
             Assert.True(new DataUtility().MELTAZOAccountValidation("12340123456785"));
             Assert.Contains("[OutActNo]格式不正確", Check(PaymentType.MultiPayment, "OutActNo", "12340123456785"));
             Assert.Equal("", Check(PaymentType.MultiPayment, "OutActNo", PaymentEditorTests.HomeAccount2));
+            // A 7/9 account is a payee's account only, never the payer's.
+            Assert.Equal("", Check(PaymentType.MultiPayment, "InBankId", "118", "InActNo", "71234567890123"));
+            Assert.Contains("[OutActNo]格式不正確", Check(PaymentType.MultiPayment, "OutActNo", "71234567890123"));
         }
 
         [Fact]

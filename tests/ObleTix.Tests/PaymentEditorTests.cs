@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -69,6 +70,16 @@ namespace ObleTix.Tests
                 Assert.Equal("預約多筆匯款", preMulti.Text);
                 Assert.True(Table(preMulti).Columns.Contains("TranDate"));
             });
+        }
+
+        [Fact]
+        public void DesignerWritesAComboColumnStyleOtherThanTheStartingOne()
+        {
+            DataGridViewComboBoxColumnEx column = new DataGridViewComboBoxColumnEx();
+            PropertyDescriptor style = TypeDescriptor.GetProperties(column)["DropDownStyle"];
+            Assert.False(style.ShouldSerializeValue(column));
+            column.DropDownStyle = ComboBoxStyle.DropDownList;
+            Assert.True(style.ShouldSerializeValue(column));
         }
 
         [Fact]
