@@ -201,7 +201,7 @@ namespace ObleTix
                     bankId = cbBankId.Text.Trim();
                 }
             }
-            else if (cbBankId.SelectedValue.ToString().ToString().Length != 3)
+            else if (cbBankId.SelectedValue.ToString().Length != 3)
             {
                 errorProvider1.SetError(cbBankId, "銀行代碼輸入錯誤");
                 message += "銀行代碼輸入錯誤\n";
@@ -233,7 +233,7 @@ namespace ObleTix
                     branchId = cbBranchId.Text.Trim();
                 }
             }
-            else if (cbBranchId.SelectedValue.ToString().ToString().Length != 4)
+            else if (cbBranchId.SelectedValue.ToString().Length != 4)
             {
                 errorProvider1.SetError(cbBranchId, "分行代碼輸入錯誤");
                 message += "分行代碼輸入錯誤\n";

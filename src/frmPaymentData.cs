@@ -145,8 +145,6 @@ namespace ObleTix
                 {
                     DataRow dr = _tbContactBooks.Rows[i];
 
-                    DataRow _dr = _tbContactBooks.Rows[i];
-
                     string inBankId = ((dr.IsNull("InBankId") ? "" : (string)dr["InBankId"]));
                     string bankname = "";
 
@@ -1089,7 +1087,6 @@ namespace ObleTix
                             }
                             else if (colName == "InBhId")
                             {
-                                SortedList bh = (SortedList)_Branchs[banid];
                                 branchid = this.GetValue(bLine, start, len).Trim();
                                 dr[colName] = (branchid.Length > 4 ? branchid.Substring(0, 4) : branchid);
                             }
@@ -1144,8 +1141,7 @@ namespace ObleTix
         {
             try
             {
-                string result = Encoding.Default.GetString(src, start, len);
-                return result;
+                return Encoding.Default.GetString(src, start, len);
             }
             catch (Exception ex)
             {
@@ -1243,7 +1239,7 @@ namespace ObleTix
                     case (PaymentType.BatchPayment):
                         // A non-empty code returned from the file means it was saved in payment
                         // mode. An empty code means salary mode.
-                        string API_NAME = _gvHelper.Open((DataGridView)gvPaymentData, loadFile, InputType.BatchPayment, false);
+                        string API_NAME = _gvHelper.Open(gvPaymentData, loadFile, InputType.BatchPayment, false);
                         if (API_NAME != "")
                         {
                             rbtnSalary.Checked = false;
@@ -1270,19 +1266,19 @@ namespace ObleTix
                         break;
 
                     case (PaymentType.BatchTransfer):
-                        _gvHelper.Open((DataGridView)gvPaymentData, loadFile, InputType.BatchTransfer, false);
+                        _gvHelper.Open(gvPaymentData, loadFile, InputType.BatchTransfer, false);
                         break;
                     case (PaymentType.MultiPayment):
-                        _gvHelper.Open((DataGridView)gvPaymentData, loadFile, InputType.MultiPayment, false);
+                        _gvHelper.Open(gvPaymentData, loadFile, InputType.MultiPayment, false);
                         break;
                     case (PaymentType.MultiTransfer):
-                        _gvHelper.Open((DataGridView)gvPaymentData, loadFile, InputType.MultiTransfer, false);
+                        _gvHelper.Open(gvPaymentData, loadFile, InputType.MultiTransfer, false);
                         break;
                     case (PaymentType.PreMultiPayment):
-                        _gvHelper.Open((DataGridView)gvPaymentData, loadFile, InputType.PreMultiPayment, false);
+                        _gvHelper.Open(gvPaymentData, loadFile, InputType.PreMultiPayment, false);
                         break;
                     case (PaymentType.PreMultiTransfer):
-                        _gvHelper.Open((DataGridView)gvPaymentData, loadFile, InputType.PreMultiTransfer, false);
+                        _gvHelper.Open(gvPaymentData, loadFile, InputType.PreMultiTransfer, false);
                         break;
                 }
             }
@@ -1631,7 +1627,6 @@ namespace ObleTix
                                 }
                                 else if (colName == "InBhId")
                                 {
-                                    SortedList bh = (SortedList)_Branchs[banid];
                                     branchid = ds.Tables[0].Rows[irow][i].ToString().Trim();
                                     dr[colName] = (branchid.Length > 4 ? branchid.Substring(0, 4) : branchid);
                                 }
