@@ -1676,10 +1676,10 @@ namespace ObleTix
             bool isProcessFound = false; //又沒找到 Excel程序
             _ExcelAttached = false;
 
-            Process[] XCEL = Process.GetProcesses();
-            for (int i = 0; i < XCEL.Length; i++) //依次序尋遍程序
+            Process[] processes = Process.GetProcesses();
+            for (int i = 0; i < processes.Length; i++) //依次序尋遍程序
             {
-                Process p = XCEL[i];
+                Process p = processes[i];
                 if (p.ProcessName == "EXCEL")
                 {
                     isProcessFound = true;
