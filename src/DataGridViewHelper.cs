@@ -195,6 +195,7 @@ namespace ObleTix
         /// </summary>
         public void Del()
         {
+            _gv.EndEdit();
             List<DataRow> rows = _gv.SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => ((DataRowView)r.DataBoundItem).Row).ToList();
             foreach (DataRow dr in rows)
             {
