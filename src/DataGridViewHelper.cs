@@ -197,6 +197,7 @@ namespace ObleTix
         {
             _gv.EndEdit();
             List<DataRow> rows = _gv.SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => ((DataRowView)r.DataBoundItem).Row).ToList();
+            _gv.CurrentCell = null;
             foreach (DataRow dr in rows)
             {
                 _table.Rows.Remove(dr);

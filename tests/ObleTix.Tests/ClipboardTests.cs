@@ -93,19 +93,21 @@ namespace ObleTix.Tests
             {
                 DataGridView grid;
                 frmPaymentData editor = EditorWithTwoRows(out grid);
-                Ui.RightClick(grid, 1, 0);
-                Ui.Get<ContextMenuStrip>(editor, "contextMenu").Items[0].PerformClick();
-                Assert.Equal(1, Table(editor).Rows.Count);
-                Assert.Equal(HomeAccount2, Table(editor).Rows[0]["InActNo"]);
-                Assert.Equal("1 筆", Ui.Get<Label>(editor, "lblCnt").Text);
-
                 // Under Mono the right-clicked cell is the current one, with its editor open.
                 grid.CurrentCell = grid.Rows[0].Cells[1];
                 Assert.True(grid.IsCurrentCellInEditMode);
                 Ui.RightClick(grid, 1, 0);
                 Ui.Get<ContextMenuStrip>(editor, "contextMenu").Items[0].PerformClick();
-                Assert.Equal(0, Table(editor).Rows.Count);
                 Assert.True(grid.CurrentCell == null || grid.CurrentCell.DataGridView == grid);
+                grid.EndEdit();
+                Assert.Equal(1, Table(editor).Rows.Count);
+                Assert.Equal(HomeAccount2, Table(editor).Rows[0]["InActNo"]);
+                Assert.Equal("2500", Table(editor).Rows[0][grid.Columns[1].DataPropertyName].ToString());
+                Assert.Equal("1 筆", Ui.Get<Label>(editor, "lblCnt").Text);
+
+                Ui.RightClick(grid, 1, 0);
+                Ui.Get<ContextMenuStrip>(editor, "contextMenu").Items[0].PerformClick();
+                Assert.Equal(0, Table(editor).Rows.Count);
             });
         }
     }
